@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+public class ItemData
+{
+    public string name;
+}
+
+public class ItemTable
+{
+    public Dictionary<int, ItemData> dicTableData;
+}
