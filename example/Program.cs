@@ -77,9 +77,9 @@ for (int skill = 0; skill < 2; skill++)
     ui.Setup(skill);
     WriteLine(ui.imageSkill.sprite.name + " " + ui.textSkillName.text + ": " + ui.textSkillDes.text + " / " + (ui.imageRune.gameObject.activeSelf ? ui.imageRune.sprite.name : "no icon")
         + " " + ui.textRuneName.text + ": " + ui.textRuneDes.text);
-    foreach (Transform slot in ui.listRuneButtonPos)
+    for (int slot = 0; slot < 4; slot++)
     {
-        SkillInfoUIRuneButton button = slot.children[0].GetComponent<SkillInfoUIRuneButton>();
+        SkillInfoUIRuneButton button = Scene.RuneButton(ui, slot);
         WriteLine("  " + button.runeType + (button.isLock ? " locked" : "") + (button.isSelect ? " selected" : ""));
     }
 }
