@@ -53,8 +53,7 @@ namespace RenleRa.Json.Examples
                 ObjectType = JNObjectType.BaseClass
             };
 
-            // Placeholder, overwritten with the serialized bytes below.
-            byte[] data = new byte[0];
+            byte[] data;
             using (MemoryStream ms = new MemoryStream ())
             {
                 // Disposing the writer finishes the BSON document and by default closes the stream
@@ -69,8 +68,7 @@ namespace RenleRa.Json.Examples
                 data = ms.ToArray();
 
                 //great place to send a web request
-                string tmp = Convert.ToBase64String (data);
-                Debug.Log (tmp);
+                Debug.Log (Convert.ToBase64String (data));
             }
 
             // A fresh stream over the saved bytes, because the first one is closed.
