@@ -75,18 +75,18 @@ public class SkillInfoUI : SeniaUIBase
 
             else
             {
-                var tmp = listRuneButton.Find(x => x.runeType == skillRuneList[i].rune_type);
-                GameObject instance = GameObject.Instantiate(tmp.gameObject);
+                var runeButton = listRuneButton.Find(x => x.runeType == skillRuneList[i].rune_type);
+                GameObject instance = GameObject.Instantiate(runeButton.gameObject);
                 instance.transform.SetParent(listRuneButtonPos[i - 1], false);
                 instance.GetComponent<SkillInfoUIRuneButton>().Setup(i - 1, skillRuneList[i].id, OnClickRuneBtn);
-                tmp = instance.GetComponent<SkillInfoUIRuneButton>();
+                runeButton = instance.GetComponent<SkillInfoUIRuneButton>();
 
                 // Locked only while level is below unlocklv. At equal level the rune is open.
                 if(seniaCharacterData.Level < skillRuneList[i].unlocklv)
                 {
-                    tmp.SetLock(true);
+                    runeButton.SetLock(true);
                 }
-                listTmpRuneButton.Add(tmp);
+                listTmpRuneButton.Add(runeButton);
             }
         }
 
