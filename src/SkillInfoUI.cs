@@ -92,14 +92,13 @@ public class SkillInfoUI : SeniaUIBase
 
         if (equipSkillID != 0)
         {
-            var data = skillTable.dicTableData[equipSkillID];
             // Indexed by skillid, so skill IDs must stay within 0..3.
             imageSkill.sprite = spriteSkillImage[currentSkillID];
-            textSkillName.text = data.skillname;
-            textSkillDes.text = data.skill_des;
+            textSkillName.text = skillData.skillname;
+            textSkillDes.text = skillData.skill_des;
             SetupSkillInfo(equipSkillID);
 
-            if (data.rune_type != RuneType.none)
+            if (skillData.rune_type != RuneType.none)
             {
                 listTmpRuneButton [ currentBtnIndex ].SetSelect (true);
             }
